@@ -84,7 +84,7 @@ namespace Work_Game.Game
 		}
 
 		/// <summary>
-		/// A null or empty list writes nothing at all, not even a zero count.
+		/// A null or empty list writes the empty marker, as pushNumberSet does.
 		/// </summary>
 		public ostream pushList_<T>(List<T> ts, Action<T> action)
 		{
@@ -95,6 +95,10 @@ namespace Work_Game.Game
 				{
 					action(ts[i]);
 				}
+			}
+			else
+			{
+				this._vector.Add("\u0002");
 			}
 			return this;
 		}

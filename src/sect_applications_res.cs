@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Work_Game.Game
 {
 	/// <summary>
-	/// Applications reply: result code, then one overview per applicant. An empty list writes no
-	/// count, so nothing follows the code.
+	/// Applications reply: result code, then one overview per applicant. An empty list writes the
+	/// empty marker after the code.
 	/// </summary>
 	public class sect_applications_res : sbean
 	{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Work_Game.Game
 {
 	/// <summary>
-	/// Team lookup reply: a list of role overviews. With no roles, nothing is written after the
+	/// Team lookup reply: a list of role overviews. With no roles, the empty marker follows the
 	/// packet name.
 	/// </summary>
 	public class team_mapr_res : sbean

@@ -253,6 +253,7 @@ namespace albefen
                     {
                         // Throws if the action is called without arguments.
                         object arg = objs[0];
+                        Exit();
                     }
                     break;
                 case ActionCmd.修理装备:
@@ -270,6 +271,7 @@ namespace albefen
         /// </summary>
         public override void Exit()
         {
+            GameGlobal.Ins.mLogicNet?.Close();
         }
 
         /// <summary>
@@ -299,7 +301,7 @@ namespace albefen
                 else
                 {
                     ///发送文字聊天信息
-                    GmaeMsg.RandMsg.GetMsg(playerMsg.msg);
+                    GameGlobal.Ins.mLogicNet.Msg_send_req(MSG_TGT.GUILD, GmaeMsg.RandMsg.GetMsg(playerMsg.msg));
                 }
                 return true;
 
@@ -322,8 +324,8 @@ namespace albefen
         }
         public bool SendChatMessage(uint channelId, string channelNameById, string msg)
         {
-
-            return false;
+            GameGlobal.Ins.mLogicNet.Msg_send_req((MSG_TGT)channelId, msg);
+            return true;
         }
 
         /// <summary>
