@@ -88,6 +88,16 @@ namespace albefen
             }
         }
 
+        /// <summary>
+        /// The packet of the given text, decoded as T.
+        /// </summary>
+        public static T Decode<T>(string text) where T : sbean, new()
+        {
+            T bean = new T();
+            bean.decode(new istream(text));
+            return bean;
+        }
+
         private void Send(sbean bean)
         {
             Write(mStream, bean);
@@ -101,27 +111,23 @@ namespace albefen
                 switch (new istream(text).popString())
                 {
                     case "roles_detail":
-                        roles_detail detail = new roles_detail();
-                        detail.decode(new istream(text));
+                        roles_detail detail = Decode<roles_detail>(text);
                         RoleOverview role = detail.roledetails[0].detail.overview;
                         GameGlobal.Ins.pRecvLocalPlayer((ulong)role.id, role.name);
                         break;
                     case "role_new_msg":
-                        role_new_msg msg = new role_new_msg();
-                        msg.decode(new istream(text));
+                        role_new_msg msg = Decode<role_new_msg>(text);
                         GameGlobal.Ins.pRecvMessage(new GameMgr.PlayerMsg { name = msg.msg.srcName, msg = msg.msg.content.msg });
                         break;
                     case "sect_members_res":
-                        sect_members_res members = new sect_members_res();
-                        members.decode(new istream(text));
+                        sect_members_res members = Decode<sect_members_res>(text);
                         foreach (SectMember m in members.members.members)
                         {
                             GameGlobal.Ins.pAddlistViewPlayerList((ulong)m.role.id, m.role.name);
                         }
                         break;
                     case "sect_invite_res":
-                        sect_invite_res invite = new sect_invite_res();
-                        invite.decode(new istream(text));
+                        sect_invite_res invite = Decode<sect_invite_res>(text);
                         GameGlobal.Ins.pGuildCall?.Invoke(GuildCmd.sectAskForJoinREQ, invite.ok);
                         break;
                 }

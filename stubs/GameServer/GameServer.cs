@@ -143,8 +143,7 @@ public class GameServer
                 string name = new istream(text).popString();
                 if (name == "user_login_req")
                 {
-                    user_login_req req = new user_login_req();
-                    req.decode(new istream(text));
+                    user_login_req req = LogicNet.Decode<user_login_req>(text);
                     lock (sessions)
                     {
                         if (!sessions.Contains(req.sessionid))
@@ -172,8 +171,7 @@ public class GameServer
                 }
                 else if (role != null && name == "sect_kick_req")
                 {
-                    sect_kick_req req = new sect_kick_req();
-                    req.decode(new istream(text));
+                    sect_kick_req req = LogicNet.Decode<sect_kick_req>(text);
                     lock (roster)
                     {
                         roster.RemoveAll(m => m.id == req.roleId);
@@ -181,8 +179,7 @@ public class GameServer
                 }
                 else if (role != null && name == "sect_invite_req")
                 {
-                    sect_invite_req req = new sect_invite_req();
-                    req.decode(new istream(text));
+                    sect_invite_req req = LogicNet.Decode<sect_invite_req>(text);
                     lock (roster)
                     {
                         LogicNet.Write(stream, new sect_invite_res { ok = roster.Exists(m => m.id == req.roleId) ? 0 : 1 });
@@ -190,8 +187,7 @@ public class GameServer
                 }
                 else if (role != null && name == "msg_send_req")
                 {
-                    msg_send_req req = new msg_send_req();
-                    req.decode(new istream(text));
+                    msg_send_req req = LogicNet.Decode<msg_send_req>(text);
                     role_new_msg msg = new role_new_msg();
                     msg.msg = new MessageInfo { type = req.type, srcId = role.id, srcName = role.name, gsName = req.gsName, content = new MessageContent { msg = req.msg } };
                     lock (clients)
