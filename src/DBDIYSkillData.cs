@@ -55,7 +55,7 @@ namespace Work_Game.Game
 			Os.pushNumber((int)this.atrDecrease);
 			Os.pushNumber((int)this.acrDecrease);
 			Os.pushNumber(this.skillActionID);
-			Os.pushNumber((int)this.damageTimes);
+			Os.pushNumber(this.damageTimes);
 			Os.pushNumber(this.cd);
 			Os.pushNumber(this.addSP);
 			Os.pushList_<int>(this.scope, delegate (int l)

@@ -56,7 +56,7 @@ namespace Work_Game.Game
 			this.pushSizeT(set.Count);
 			foreach (KeyValuePair<int, bool> d in set)
 			{
-				this.pushNumber((int)d.Key);
+				this.pushNumber(d.Key);
 			}
 			return this;
 		}
@@ -66,8 +66,8 @@ namespace Work_Game.Game
 			this.pushSizeT(map.Count);
 			foreach (KeyValuePair<int, int> d in map)
 			{
-				this.pushNumber((int)d.Key);
-				this.pushNumber((int)d.Value);
+				this.pushNumber(d.Key);
+				this.pushNumber(d.Value);
 			}
 			return this;
 		}
@@ -77,7 +77,7 @@ namespace Work_Game.Game
 			this.pushSizeT(map.Count);
 			foreach (KeyValuePair<int, T> k in map)
 			{
-				this.pushNumber((int)k.Key);
+				this.pushNumber(k.Key);
 				action(k.Value);
 			}
 			return this;
