@@ -39,8 +39,7 @@ namespace Work_Game.Game
 			this.scope = Is.popList_<int>((istream ist) => ist.popNumber());
 			this.buffs = Is.popList_<DBDIYBUFF>(delegate (istream ist)
 			{
-				DBDIYBUFF dBDIYBUFF = new DBDIYBUFF();
-				return ist.pop(dBDIYBUFF) as DBDIYBUFF;
+				return ist.pop(new DBDIYBUFF()) as DBDIYBUFF;
 			});
 		}
 

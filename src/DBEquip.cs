@@ -34,14 +34,12 @@ namespace Work_Game.Game
 			this.durability = Is.popNumber();
 			this.refine = Is.popList_<Prop>(delegate (istream ist)
 			{
-				Prop prop = new Prop();
-				return ist.pop(prop) as Prop;
+				return ist.pop(new Prop()) as Prop;
 			});
 			this.legends = Is.popList_<int>((istream ist) => ist.popNumber());
 			this.smeltingProps = Is.popList_<Prop>(delegate (istream ist)
 			{
-				Prop prop = new Prop();
-				return ist.pop(prop) as Prop;
+				return ist.pop(new Prop()) as Prop;
 			});
 			this.hammerSkill = Is.popNumberNumberMap();
 			this.padding1 = Is.popNumber();

@@ -33,8 +33,7 @@ namespace Work_Game.Game
             // instance.
             this.buffdrugs = Is.popList_<BuffDrug>(delegate (istream ist)
             {
-                BuffDrug buffDrug = new BuffDrug();
-                return ist.pop(buffDrug) as BuffDrug;
+                return ist.pop(new BuffDrug()) as BuffDrug;
             });
             this.petAlter = Is.pop(this.petAlter) as PetOverview;
             this.combatType = Is.popNumber();

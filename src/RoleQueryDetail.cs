@@ -17,8 +17,7 @@ namespace Work_Game.Game
 			this.detail = (Is.pop(this.detail) as RoleDetail);
 			this.members = Is.popNumberMap<RoleDetail>(delegate (istream ist)
 			{
-				RoleDetail roleDetail = new RoleDetail();
-				return ist.pop(roleDetail) as RoleDetail;
+				return ist.pop(new RoleDetail()) as RoleDetail;
 			});
 		}
 

@@ -22,8 +22,7 @@ namespace Work_Game.Game
 			this.elite = Is.popNumberSet();
 			this.members = Is.popList_<SectMember>(delegate (istream ist)
 			{
-				SectMember sectMember = new SectMember();
-				return ist.pop(sectMember) as SectMember;
+				return ist.pop(new SectMember()) as SectMember;
 			});
 		}
 

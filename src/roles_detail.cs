@@ -15,8 +15,7 @@ namespace Work_Game.Game
 			Is.popString();
 			this.roledetails = Is.popList_<RoleQueryDetail>(delegate (istream ist)
 			{
-				RoleQueryDetail roleQueryDetail = new RoleQueryDetail();
-				return ist.pop(roleQueryDetail) as RoleQueryDetail;
+				return ist.pop(new RoleQueryDetail()) as RoleQueryDetail;
 			});
 		}
 

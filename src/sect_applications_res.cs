@@ -20,8 +20,7 @@ namespace Work_Game.Game
 			this.ok = Is.popNumber();
 			this.applications = Is.popList_<RoleOverview>(delegate (istream ist)
 			{
-				RoleOverview roleOverview = new RoleOverview();
-				return ist.pop(roleOverview) as RoleOverview;
+				return ist.pop(new RoleOverview()) as RoleOverview;
 			});
 		}
 

@@ -17,8 +17,7 @@ namespace Work_Game.Game
 			this._pname_ = Is.popString();
 			this.roles = Is.popList_<RoleOverview>(delegate (istream ist)
 			{
-				RoleOverview roleOverview = new RoleOverview();
-				return ist.pop(roleOverview) as RoleOverview;
+				return ist.pop(new RoleOverview()) as RoleOverview;
 			});
 		}
 
