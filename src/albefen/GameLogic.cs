@@ -206,8 +206,7 @@ namespace albefen
                     GameGlobal.Ins.mLogicNet.Sect_members_req();
                     break;
                 case GuildCmd.sectAskForJoinREQ:
-                    ulong _gid = (ulong)cmdContent;
-                    GameGlobal.Ins.mLogicNet.Sect_invite_req(_gid, Sect_invite_op.URGE);
+                    GameGlobal.Ins.mLogicNet.Sect_invite_req((ulong)cmdContent, Sect_invite_op.URGE);
                     break;
                 case GuildCmd.CallBack:
                     GameGlobal.Ins.pGuildCall = (GuildCallBack)cmdContent;
@@ -306,7 +305,7 @@ namespace albefen
                 return true;
 
             }
-            catch (System.Exception ex)
+            catch (Exception)
             {
                 // Any exception, including malformed voice JSON, is reported as a failed send.
                 return false;
@@ -320,7 +319,7 @@ namespace albefen
         /// <returns></returns>
         public override bool SendWorldMsg(GameMgr.PlayerMsg playerMsg)
         {
-            return SendChatMessage(2, "世界", playerMsg.msg);
+            return SendChatMessage((uint)MSG_TGT.WORLD, "世界", playerMsg.msg);
         }
         public bool SendChatMessage(uint channelId, string channelNameById, string msg)
         {
