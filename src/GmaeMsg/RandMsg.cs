@@ -9,8 +9,8 @@ namespace GmaeMsg
         /// </summary>
         public static string GetMsg(string msg)
         {
-            string[] arr = msg.Split('|');
-            return arr[Random.Shared.Next(arr.Length)];
+            string[] alternatives = msg.Split('|');
+            return alternatives[Random.Shared.Next(alternatives.Length)];
         }
     }
 }

@@ -110,8 +110,8 @@ namespace albefen
                 // The QR result must be comma-separated, and its third field must be a URL with a
                 // query string. That query must hold openid, pay_token, key and access_token, or
                 // the dictionary indexer throws.
-                Dictionary<string, string> retmp = GetKVfromUrl(code.Split(',')[2]);
-                GameGlobal.Ins.mLoginInfo = GameGlobal.Ins.mGameSDK.Login(retmp["openid"], retmp["pay_token"], retmp["key"], retmp["access_token"]);
+                Dictionary<string, string> query = GetKVfromUrl(code.Split(',')[2]);
+                GameGlobal.Ins.mLoginInfo = GameGlobal.Ins.mGameSDK.Login(query["openid"], query["pay_token"], query["key"], query["access_token"]);
                 if (GameGlobal.Ins.mLoginInfo == null)
                 {
                     log("平台登陆失败!");
@@ -131,15 +131,15 @@ namespace albefen
                 log("[CMD]|SHOWRQCODE_CLOSE");
                 // With dynamic, openid and atk are looked up at runtime, so a missing field
                 // surfaces only when it is used.
-                dynamic tmp = JsonConvert.DeserializeObject<object>(accInfo);
+                dynamic account = JsonConvert.DeserializeObject<object>(accInfo);
 
-                if (tmp == null)
+                if (account == null)
                 {
                     log("微信扫码失败!!!");
                     return false;
                 }
                 GameGlobal.Ins.mLogicNet.channel = "2112";
-                GameGlobal.Ins.mLoginInfo = GameGlobal.Ins.mGameSDK.Login(tmp.openid, tmp.atk, GameGlobal.Ins.mSelectSvr.gsid);
+                GameGlobal.Ins.mLoginInfo = GameGlobal.Ins.mGameSDK.Login(account.openid, account.atk, GameGlobal.Ins.mSelectSvr.gsid);
                 if (GameGlobal.Ins.mLoginInfo == null)
                 {
                     log("平台登陆失败!");
@@ -230,11 +230,11 @@ namespace albefen
 
         public override SortedSet<PageEnum> GetPage()
         {
-            var tmp = base.GetPage();
+            var pages = base.GetPage();
             // Removing a page that is absent has no effect.
-            tmp.Remove(PageEnum.装备修理);
-            tmp.Remove(PageEnum.初始化);
-            return tmp;
+            pages.Remove(PageEnum.装备修理);
+            pages.Remove(PageEnum.初始化);
+            return pages;
         }
 
 
@@ -289,8 +289,8 @@ namespace albefen
                 //发送语音
                 if (playerMsg.msg.Contains("\"文件名\""))
                 {
-                    VoiceJson tmp = JsonConvert.DeserializeObject<VoiceJson>(playerMsg.msg);
-                    if (string.IsNullOrEmpty(tmp.文件路径) || !File.Exists(tmp.文件路径))
+                    VoiceJson voice = JsonConvert.DeserializeObject<VoiceJson>(playerMsg.msg);
+                    if (string.IsNullOrEmpty(voice.文件路径) || !File.Exists(voice.文件路径))
                     {
                         log("无法发送此语音,请给定正确的语音文件路径!");
                         return false;
@@ -334,7 +334,7 @@ namespace albefen
         /// </summary>
         public static Dictionary<string, string> GetKVfromUrl(string url)
         {
-            Dictionary<string, string> retmp = new Dictionary<string, string>();
+            Dictionary<string, string> result = new Dictionary<string, string>();
             // Returns null, not an empty dictionary, when there is no URL or no query string.
             if (url == null)
             {
@@ -344,22 +344,22 @@ namespace albefen
             {
                 return null;
             }
-            string[] arr1 = url.Split('?')[1].Split('&');
-            foreach (string a in arr1)
+            string[] pairs = url.Split('?')[1].Split('&');
+            foreach (string pair in pairs)
             {
                 if (url.IndexOf("=") == -1)
                 {
                     continue;
                 }
 
-                string[] arr2 = a.Split('=');
-                if (arr2 == null || arr2.Length != 2)
+                string[] kv = pair.Split('=');
+                if (kv == null || kv.Length != 2)
                 {
                     continue;
                 }
-                retmp[arr2[0]] = arr2[1];
+                result[kv[0]] = kv[1];
             }
-            return retmp;
+            return result;
         }
 
     }
